@@ -1,26 +1,28 @@
-// Does Unity's part: makes the objects, calls Awake and Start, presses the buttons read from stdin.
+// Does Unity's part: loads the scene anew (OnDestroy, new objects, Awake, Start), presses the buttons.
 using System;
 using System.Reflection;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-class Program
+RewardedVideo_Admob admob = null;
+void Call(object o, string step) => o.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(o, null);
+SceneManager.loader = buildIndex =>
 {
-    static void Main(string[] args)
+    if (admob != null)
     {
-        var menu = new MainMenuScripting();
-        var game = new GameManagerScript();
-        var admob = new RewardedVideo_Admob { infoText = new Text(), rewardedVideoID = args[0] };
-        object[] scene = { menu, game, new AdsManager { admob = admob }, admob };
-        foreach (var step in new[] { "Awake", "Start" })
-            foreach (var o in scene)
-                o.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(o, null);
-        string line;
-        while ((line = Console.ReadLine()) != null)
-        {
-            var press = line.Split(' ');
-            typeof(RewardedVideo_Admob).GetMethod(press[0]).Invoke(admob, press.Length > 1 ? new object[] { int.Parse(press[1]) } : null);
-            Console.WriteLine($"{admob.infoText.text} coins={menu.coins} health={game.health} time={game.timeLeft} scene={SceneManager.loadedScene}");
-        }
+        Call(admob, "OnDestroy");
+        admob.infoText = null;
     }
+    admob = new RewardedVideo_Admob { infoText = new Text(), rewardedVideoID = args[0] };
+    object[] scene = { new MainMenuScripting(), new GameManagerScript(), new AdsManager { admob = admob }, admob };
+    foreach (var step in new[] { "Awake", "Start" })
+        foreach (var o in scene)
+            Call(o, step);
+};
+SceneManager.LoadScene(0);
+foreach (var line in args[1..])
+{
+    var press = line.Split(' ');
+    typeof(RewardedVideo_Admob).GetMethod(press[0]).Invoke(admob, press.Length > 1 ? new object[] { int.Parse(press[1]) } : null);
+    Console.WriteLine($"{admob.infoText.text} coins={MainMenuScripting.instance.coins} health={GameManagerScript.instance.health} time={GameManagerScript.instance.timeLeft}");
 }

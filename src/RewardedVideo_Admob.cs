@@ -20,7 +20,7 @@ public class RewardedVideo_Admob : MonoBehaviour {
         rewardBasedVideoAd = RewardBasedVideoAd.Instance;
 
         // Only the first instance to start subscribes the handlers and requests the first ad. The
-        // flag is static, so instances created after a scene reload skip both steps.
+        // flag is cleared on destroy, so the instance made by a scene reload does both again.
         if (!rewardBasedEventHandlersSet)
         {
             rewardBasedVideoAd.OnAdRewarded += this.HandleOnAdRewarded;
@@ -33,6 +33,18 @@ public class RewardedVideo_Admob : MonoBehaviour {
             rewardBasedEventHandlersSet = true;
             loadRewardVideoAd();
         }        
+    }
+
+    private void OnDestroy()
+    {
+        rewardBasedVideoAd.OnAdRewarded -= this.HandleOnAdRewarded;
+        rewardBasedVideoAd.OnAdClosed -= this.HandleOnAdClosed;
+        rewardBasedVideoAd.OnAdFailedToLoad -= this.HandleOnAdFailedToLoad;
+        rewardBasedVideoAd.OnAdLeavingApplication -= this.HandleOnAdLeavingApplication;
+        rewardBasedVideoAd.OnAdLoaded -= this.HandleOnAdLoaded;
+        rewardBasedVideoAd.OnAdOpening -= this.HandleOnAdOpening;
+        rewardBasedVideoAd.OnAdStarted -= this.handleOnAdStarted;
+        rewardBasedEventHandlersSet = false;
     }
 
   

@@ -1,4 +1,4 @@
-// Stand-in for Unity and Unity Ads: coroutines run at once; every ad is ready and watched to its end.
+// Stand-in for Unity and Unity Ads: the host sets how scenes load; coroutines run at once; every ad is ready and watched to its end.
 using System;
 using System.Collections;
 
@@ -30,11 +30,11 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        public static int loadedScene = -1;
+        public static Action<int> loader;
 
         public static void LoadScene(int buildIndex)
         {
-            loadedScene = buildIndex;
+            loader(buildIndex);
         }
     }
 }
