@@ -73,7 +73,6 @@ public class RewardedVideo_Admob : MonoBehaviour {
 
     private void loadRewardVideoAd()
     {
-        string s = "YOUR_AD_UNIT_ID";
         rewardBasedVideoAd.LoadAd(new AdRequest.Builder().Build(),rewardedVideoID);
         infoText.text = "Loading...";
     }
